@@ -1,0 +1,30 @@
+using System;
+using UnityEngine;
+
+public class Host {
+
+    public static crowdController Crowd()
+    {
+        GameObject crowd = new GameObject();
+        crowdController controller = (crowdController)crowd.AddComponent(typeof(crowdController));
+        controller.activeCrowd = new[] { new GameObject(), new GameObject() };
+        controller.pickUpTime = 1;
+        controller.canCountTime = true;
+        crowd.SendMessage("Awake");
+        crowd.SendMessage("Start");
+        return controller;
+    }
+
+    public static void Main()
+    {
+        crowdController controller = Crowd();
+        Collider player = (Collider)new GameObject().AddComponent(typeof(Collider));
+        player.tag = "Player";
+        Time.deltaTime = 0.25f;
+        for (float passed = 0; passed <= controller.pickUpTime; passed += Time.deltaTime)
+        {
+            controller.gameObject.SendMessage("OnTriggerStay", player);
+        }
+        Console.WriteLine("crowd picked up: " + controller.pickedUp + ", members shown: " + Array.Exists(controller.activeCrowd, member => member.activeSelf));
+    }
+}
