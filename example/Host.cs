@@ -15,6 +15,20 @@ public class Host {
         return controller;
     }
 
+    public static houseadnew HouseAd()
+    {
+        GameObject ad = new GameObject();
+        Transform child = ad.transform;
+        for (int i = 0; i < 4; i++)
+        {
+            child = child.parent = new GameObject().transform;
+        }
+        houseadnew houseAd = (houseadnew)ad.AddComponent(typeof(houseadnew));
+        houseAd.tempmat = new Material();
+        ad.SendMessage("Start");
+        return houseAd;
+    }
+
     public static void Main()
     {
         crowdController controller = Crowd();
@@ -26,5 +40,10 @@ public class Host {
             controller.gameObject.SendMessage("OnTriggerStay", player);
         }
         Console.WriteLine("crowd picked up: " + controller.pickedUp + ", members shown: " + Array.Exists(controller.activeCrowd, member => member.activeSelf));
+        new AdServer(8090, new byte[300 * 250 * 3]);
+        GameObject ad = HouseAd().gameObject;
+        Console.WriteLine("banner bytes shown: " + ad.GetComponent<UITexture>().material.mainTexture.bytes.Length);
+        ad.SendMessage("OnClick");
+        ad.SendMessage("OnDestroy");
     }
 }
