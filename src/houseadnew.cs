@@ -30,7 +30,7 @@ public class houseadnew : MonoBehaviour
         void OnClick ()
         {
                 print ("click");
-                StartCoroutine (makeclick ());
+                if (loadedinfo) StartCoroutine (makeclick ());
         }
 		public static UIButton current;
 		public Material tempmat;
