@@ -9,7 +9,7 @@ public class houseadnew : MonoBehaviour
 
         public int bwidth = 200;
         public int bheight = 166;
-        public float bxp = (float).75, byp = (float).4;
+        public float bxp = 0.75f, byp = 0.4f;
         public int timer = 0;
 		public Boolean destroyads = false;
 
