@@ -54,11 +54,9 @@ public class houseadnew : MonoBehaviour
                 www.LoadImageIntoTexture (bannerimg);
                 
                 print ("start " + Screen.width);
-                float ratioscale = 1f;
 
                 newObjectWidth = bwidth ;
                 newObjectHeight = bheight;
-                Vector3 scale = new Vector3 ((int)(((Screen.width) / 800)), (int)((Screen.height) / 600), 1f);
                 
                 loadedinfo = true;
                 print ("loadbanner");

@@ -67,9 +67,7 @@ public class GameObject {
 
 public static class Time { public static float deltaTime; }
 
-public static class Screen { public static int width = 800, height = 600; }
-
-public struct Vector3 { public Vector3(float x, float y, float z) { } }
+public static class Screen { public static int width = 800; }
 
 public enum TextureFormat { RGB24 }
 
